@@ -14,7 +14,7 @@ public class Play_S31Roll : MonoBehaviour {
     public AudioSource PlaySound;
     public AudioSource PlayAudio;
     public GameObject Tip;
-    public MsgTip_UI Cs_MsgTip;
+    public Ani_MessageTip Cs_MsgTip;
     public int Ads_mode = 0;  //0=unity 廣告 ,1=google 廣告
     public int Ads_cnt;  //ADS次數 
     public int Ads_NeedCnt = 50;
@@ -62,6 +62,7 @@ public class Play_S31Roll : MonoBehaviour {
         PlaySound.rolloffMode = AudioRolloffMode.Linear;
         PlayAudio = gameObject.AddComponent<AudioSource>();
         PlayAudio.rolloffMode = AudioRolloffMode.Linear;
+        Roll_Start = 0;
         ChangePlayFlow("Init");
         S31_Data.GameTotalBet = S31_Data.GameNowLine * S31_Data.GameLineBet;
         TM_TotalBet.text = S31_Data.GameTotalBet.ToString();

@@ -89,6 +89,7 @@ public class Ani_GameMenu : UnityEngine.MonoBehaviour
 		}
 		else
 		{
+			MaLiData.MyMaLiMa.Credit = 5000;
 			UnityEngine.Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("GameNowCoins_I:", MaLiData.MyMaLiMa.Credit));
 			UnityEngine.PlayerPrefs.SetInt("MyMaLiMa_Credit", MaLiData.MyMaLiMa.Credit);
 			UnityEngine.PlayerPrefs.Save();

@@ -238,6 +238,7 @@ public class Ani_MessageTip : MonoBehaviour
             {
                 case "ShowAD":
                     PlayMaLiGame.SetPlayFlow_A("PA_Ads_cnt01");
+                    Play_S31Roll.ChangePlayFlow("Pa_Ads_cnt01");
                     CloseBox();
                     break;
 

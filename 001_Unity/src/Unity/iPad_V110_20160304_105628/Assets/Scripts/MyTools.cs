@@ -1,0 +1,9 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class MyTools : MonoBehaviour
+{
+    [NonSerialized]
+    public static UnityADS MyUnityADS;
+}
