@@ -140,7 +140,9 @@ public class MaLiTests : GameTest
     {
         OpenMaLi();
         PlayUntilWin();
-        Press("BTN_WinScore");
+        Press("BTN_Big");
+        Until(() => MaLiFlow == "PA_Compare" || MaLiFlow == "PA_Play");
+        if (MaLiFlow == "PA_Compare") Press("BTN_WinScore");
         Until(() => MaLiFlow == "PA_Play");
         int credits = MaLiData.MyMaLiMa.Credit;
         Press("BTN_GameExit");

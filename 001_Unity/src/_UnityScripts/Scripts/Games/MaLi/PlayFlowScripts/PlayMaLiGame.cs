@@ -350,6 +350,8 @@ public class PlayMaLiGame: MonoBehaviour
 
 
 		case "PA_Compare_OK":
+			PlayerPrefs.SetInt("MyMaLiMa_Credit", MaLiData.MyMaLiMa.Credit + MaLiData.AllWinScore);
+			PlayerPrefs.Save();
             
 			if(MaLiData.AllWinScore > 0){
 
