@@ -49,20 +49,21 @@ public static class Host
     // As a touch would: only an active, interactable button.
     public static bool Press(string name)
     {
-        Button button = Live().Where(g => g.name == name).Select(g => g.GetComponent<Button>()).FirstOrDefault(b => b != null);
+        Button button = Named<Button>(name);
         return button != null && button.Press();
     }
 
     // The mouse goes down on the object on one frame and up on the next.
     public static bool Click(string name)
     {
-        Collider target = Live().Where(g => g.name == name).Select(g => g.GetComponent<Collider>()).FirstOrDefault(c => c != null);
+        Collider target = Named<Collider>(name);
         if (target == null) return false;
         Rect r = target.screenRect;
-        Engine.SetMouse(r.x + r.width / 2, r.y + r.height / 2, true);
-        Engine.Frame();
-        Engine.SetMouse(r.x + r.width / 2, r.y + r.height / 2, false);
-        Engine.Frame();
+        foreach (bool held in new[] { true, false })
+        {
+            Engine.SetMouse(r.x + r.width / 2, r.y + r.height / 2, held);
+            Engine.Frame();
+        }
         return true;
     }
 
@@ -95,6 +96,9 @@ public static class Host
     }
 
     static System.Collections.Generic.IEnumerable<GameObject> Live() => Engine.Objects.Where(g => g.activeInHierarchy);
+
+    static T Named<T>(string name) where T : Component =>
+        Live().Where(g => g.name == name).Select(g => g.GetComponent<T>()).FirstOrDefault(c => c != null);
 
     static string Flat(string text) => text.Replace("\n", " ");
 }

@@ -68,6 +68,19 @@ public abstract class GameTest
         return output.ToString();
     }
 
+    // The ad reward tip's OK: the wait screen, then the video ad, then play goes on.
+    protected static void TipsOkShowsTheAd(Func<bool> playGoesOn)
+    {
+        string output = Output(() =>
+        {
+            Click("AllMessage_OK");
+            Frames(1);
+            Assert.NotNull(Find("WaitUI"));
+            Until(playGoesOn, 200);
+        });
+        Assert.Contains("Ad shown: video", output);
+    }
+
     protected static void OpenMenu()
     {
         Until(() => Find("GameMenu") != null, 400);

@@ -120,14 +120,7 @@ public class MaLiTests : GameTest
         Assert.Equal(6000, PlayerPrefs.GetInt("MyMaLiMa_Credit"));
         Assert.Contains("Play 25", Text("TM_Text"));
         Assert.Equal("Ads: 0", Text("Txt_AdsCnt"));
-        string output = Output(() =>
-        {
-            Click("AllMessage_OK");
-            Frames(1);
-            Assert.NotNull(Find("WaitUI"));
-            Until(() => MaLiFlow == "PA_Play", 200);
-        });
-        Assert.Contains("Ad shown: video", output);
+        TipsOkShowsTheAd(() => MaLiFlow == "PA_Play");
         Assert.Null(Find("WaitUI"));
         Assert.Equal("Ads: 25", Text("Txt_AdsCnt"));
         Press("BTN_BetAll");

@@ -120,14 +120,7 @@ public class S31Tests : GameTest
         Assert.Equal(4700 + S31_Data.GameWinSCore + 5000, S31_Data.GameNowCoins);
         Assert.Contains("Spin 50", Text("TM_Text"));
         Assert.Equal("GO", Text("TM_TextOK"));
-        string output = Output(() =>
-        {
-            Click("AllMessage_OK");
-            Frames(1);
-            Assert.NotNull(Find("WaitUI"));
-            Until(() => S31Flow == "Wait_Play", 200);
-        });
-        Assert.Contains("Ad shown: video", output);
+        TipsOkShowsTheAd(() => S31Flow == "Wait_Play");
         Press("Fun_BTN_Spin");
         Frames(1);
         Assert.Equal("Run_Roll_Ing", S31Flow);
