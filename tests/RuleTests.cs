@@ -80,6 +80,17 @@ public class RuleTests : GameTest
     }
 
     [Theory]
+    [InlineData(48, 12)]   // a second roll of 90 draws the 7/7 light
+    [InlineData(31, 16)]   // 91 draws the 6/6 light
+    [InlineData(164, 4)]   // 93 draws the 5/5 light
+    public void TopBarRollsDrawTheSpecialLights(int seed, int light)
+    {
+        Random.InitState(seed);
+        MaLiData.TrainLight_Cnt = 10;
+        Assert.Equal(light, MaLiData.Get_OpenData());
+    }
+
+    [Theory]
     [InlineData(747, 6, 360 * 30 + 50000 / 2)]
     [InlineData(2843, 7, 360 * 50 + 100000 / 2)]
     [InlineData(51405, 8, 360 * 100 + 200000 / 2)]

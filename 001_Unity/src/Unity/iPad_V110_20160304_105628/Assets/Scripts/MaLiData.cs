@@ -567,6 +567,7 @@ public class MaLiData : MonoBehaviour
         {
             return MaLiData.get_LightNum(UnityEngine.Random.Range(1, 7), 0);
         }
+        rrand -= 90;
         if (rrand < 1)
         {
             return MaLiData.get_LightNum(7, 7);
