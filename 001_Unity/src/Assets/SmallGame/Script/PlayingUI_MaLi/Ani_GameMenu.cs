@@ -79,7 +79,7 @@ public class Ani_GameMenu : UnityEngine.MonoBehaviour
 		if (UnityEngine.PlayerPrefs.HasKey("MyMaLiMa_Credit") == flag)
 		{
 			MaLiData.MyMaLiMa.Credit = UnityEngine.PlayerPrefs.GetInt("MyMaLiMa_Credit");
-			UnityEngine.Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("GameNowCoins_R:", MaLiData.MyMaLiMa.Credit));
+			UnityEngine.Debug.Log("GameNowCoins_R:" + MaLiData.MyMaLiMa.Credit);
 			if (MaLiData.MyMaLiMa.Credit < 720)
 			{
 				MaLiData.MyMaLiMa.Credit = 5000;
@@ -90,7 +90,7 @@ public class Ani_GameMenu : UnityEngine.MonoBehaviour
 		else
 		{
 			MaLiData.MyMaLiMa.Credit = 5000;
-			UnityEngine.Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("GameNowCoins_I:", MaLiData.MyMaLiMa.Credit));
+			UnityEngine.Debug.Log("GameNowCoins_I:" + MaLiData.MyMaLiMa.Credit);
 			UnityEngine.PlayerPrefs.SetInt("MyMaLiMa_Credit", MaLiData.MyMaLiMa.Credit);
 			UnityEngine.PlayerPrefs.Save();
 		}

@@ -39,7 +39,7 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 		this.Sound_Music.rolloffMode = UnityEngine.AudioRolloffMode.Linear;
 		if (GameData.LanguageMode == 1)
 		{
-			this.Sound_Music.clip = (UnityEngine.AudioClip)UnityEngine.Resources.Load(Boo.Lang.Runtime.RuntimeServices.op_Addition("Audio/MUSIC0", (3 + UnityEngine.Random.Range(0, 2)).ToString()), typeof(UnityEngine.AudioClip));
+			this.Sound_Music.clip = (UnityEngine.AudioClip)UnityEngine.Resources.Load("Audio/MUSIC0" + (3 + UnityEngine.Random.Range(0, 2)).ToString(), typeof(UnityEngine.AudioClip));
 			this.Sound_Music.loop = true;
 			this.Sound_Music.Play();
 		}
@@ -80,7 +80,7 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 	public virtual void Play_Music()
 	{
 		this.Sound_Music.clip = null;
-		this.Sound_Music.clip = (UnityEngine.AudioClip)UnityEngine.Resources.Load(Boo.Lang.Runtime.RuntimeServices.op_Addition("Audio/MUSIC0", (3 + UnityEngine.Random.Range(0, 2)).ToString()), typeof(UnityEngine.AudioClip));
+		this.Sound_Music.clip = (UnityEngine.AudioClip)UnityEngine.Resources.Load("Audio/MUSIC0" + (3 + UnityEngine.Random.Range(0, 2)).ToString(), typeof(UnityEngine.AudioClip));
 		this.Sound_Music.loop = false;
 		this.Sound_Music.Play();
 	}
@@ -519,7 +519,7 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 	}
 	public virtual void SetFlow_PB(string ToDo)
 	{
-		UnityEngine.Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(this.OpenFlow_PB, "-->"), ToDo));
+		UnityEngine.Debug.Log(this.OpenFlow_PB + "-->" + ToDo);
 		this.OpenFlow_PB = ToDo;
 	}
 	public virtual void Open_ini()

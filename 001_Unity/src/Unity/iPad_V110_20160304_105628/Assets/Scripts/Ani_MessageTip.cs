@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
 [Serializable]
@@ -102,11 +101,11 @@ public class Ani_MessageTip : MonoBehaviour
         TM_Text.text = ShowTxt;
         TM_Text_Left.text = string.Empty;
         _name = _nn;
-        obj_Close.name = RuntimeServices.op_Addition(obj_Close.name, _nn);
+        obj_Close.name += _nn;
         if (Btn_GO != string.Empty)
         {
             TM_TextGO.text = Btn_GO;
-            obj_GO.name = RuntimeServices.op_Addition(obj_GO.name, _nn);
+            obj_GO.name += _nn;
             obj_GO.SetActive(true);
         }
         else
@@ -116,7 +115,7 @@ public class Ani_MessageTip : MonoBehaviour
         if (Btn_NO != string.Empty)
         {
             TM_TextNO.text = Btn_NO;
-            obj_NO.name = RuntimeServices.op_Addition(obj_NO.name, _nn);
+            obj_NO.name += _nn;
             obj_NO.SetActive(true);
         }
         else
@@ -126,7 +125,7 @@ public class Ani_MessageTip : MonoBehaviour
         if (Btn_OK != string.Empty)
         {
             TM_TextOK.text = Btn_OK;
-            obj_OK.name = RuntimeServices.op_Addition(obj_OK.name, _nn);
+            obj_OK.name += _nn;
             obj_OK.SetActive(true);
         }
         else
@@ -185,17 +184,17 @@ public class Ani_MessageTip : MonoBehaviour
     }
     public virtual void ChkButtonDown()
     {
-        if (hitGameObjectName == RuntimeServices.op_Addition("AllMessage_OK", _name))
+        if (hitGameObjectName == "AllMessage_OK" + _name)
         {
             obj_OK.GetComponent<Renderer>().material.color = Color.yellow;
             obj_OK_sw = true;
         }
-        if (hitGameObjectName == RuntimeServices.op_Addition("AllMessage_NO", _name))
+        if (hitGameObjectName == "AllMessage_NO" + _name)
         {
             obj_NO.GetComponent<Renderer>().material.color = Color.yellow;
             obj_NO_sw = true;
         }
-        if (hitGameObjectName == RuntimeServices.op_Addition("AllMessage_GO", _name))
+        if (hitGameObjectName == "AllMessage_GO" + _name)
         {
             obj_GO.GetComponent<Renderer>().material.color = Color.yellow;
             obj_GO_sw = true;
@@ -205,7 +204,7 @@ public class Ani_MessageTip : MonoBehaviour
     {
         if (obj_OK_sw)
         {
-            if (hitGameObjectName != RuntimeServices.op_Addition("AllMessage_OK", _name))
+            if (hitGameObjectName != "AllMessage_OK" + _name)
             {
                 obj_OK.GetComponent<Renderer>().material.color = Color.white;
                 obj_OK_sw = false;
@@ -213,7 +212,7 @@ public class Ani_MessageTip : MonoBehaviour
         }
         if (obj_NO_sw)
         {
-            if (hitGameObjectName != RuntimeServices.op_Addition("AllMessage_NO", _name))
+            if (hitGameObjectName != "AllMessage_NO" + _name)
             {
                 obj_NO.GetComponent<Renderer>().material.color = Color.white;
                 obj_NO_sw = false;
@@ -221,7 +220,7 @@ public class Ani_MessageTip : MonoBehaviour
         }
         if (obj_GO_sw)
         {
-            if (hitGameObjectName != RuntimeServices.op_Addition("AllMessage_GO", _name))
+            if (hitGameObjectName != "AllMessage_GO" + _name)
             {
                 obj_GO.GetComponent<Renderer>().material.color = Color.white;
                 obj_GO_sw = false;
@@ -230,7 +229,7 @@ public class Ani_MessageTip : MonoBehaviour
     }
     public virtual void ChkButtonUp()
     {
-        if (hitGameObjectName == RuntimeServices.op_Addition("AllMessage_OK", _name))
+        if (hitGameObjectName == "AllMessage_OK" + _name)
         {
             obj_OK.GetComponent<Renderer>().material.color = Color.white;
             obj_OK_sw = false;
@@ -254,17 +253,17 @@ public class Ani_MessageTip : MonoBehaviour
                     break;
             }
         }
-        if (hitGameObjectName == RuntimeServices.op_Addition("AllMessageCloseBTN", _name))
+        if (hitGameObjectName == "AllMessageCloseBTN" + _name)
         {
             CloseBox();
         }
-        if (hitGameObjectName == RuntimeServices.op_Addition("AllMessage_NO", _name))
+        if (hitGameObjectName == "AllMessage_NO" + _name)
         {
             obj_NO.GetComponent<Renderer>().material.color = Color.white;
             obj_NO_sw = false;
             CloseBox();
         }
-        if (hitGameObjectName == RuntimeServices.op_Addition("AllMessage_GO", _name))
+        if (hitGameObjectName == "AllMessage_GO" + _name)
         {
             obj_GO.GetComponent<Renderer>().material.color = Color.white;
             obj_GO_sw = false;

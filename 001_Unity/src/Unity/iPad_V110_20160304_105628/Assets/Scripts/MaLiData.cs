@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
 [Serializable]
@@ -500,13 +499,13 @@ public class MaLiData : MonoBehaviour
         MaLiData.Proc_Compare(score);
         MaLiData.MyCompare_sw = 1;
     }
-    public static int get_LightNum(int type_a, object type_b)
+    public static int get_LightNum(int type_a, int type_b)
     {
         int lightNum = UnityEngine.Random.Range(0, 24);
         int i;
         for (i = 0; i < 24; i++)
         {
-            if (MaLiData.F_Type_A[lightNum] == type_a && RuntimeServices.EqualityOperator(MaLiData.F_Type_B[lightNum], type_b))
+            if (MaLiData.F_Type_A[lightNum] == type_a && MaLiData.F_Type_B[lightNum] == type_b)
             {
                 return lightNum;
             }
