@@ -46,22 +46,21 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 	}
 	public virtual void Init_Light()
 	{
-		int num = default(int);
-		num = 1;
+		int num = 1;
 		while (num < 25)
 		{
-			((UnityEngine.Behaviour)this.Roll_Light[num - 1]).enabled = false;
+			this.Roll_Light[num - 1].enabled = false;
 			num++;
 		}
-		((UnityEngine.Behaviour)this.Roll_Light[0]).enabled = true;
+		this.Roll_Light[0].enabled = true;
 		num = 0;
 		while (num < 6)
 		{
-			((UnityEngine.Behaviour)this.Bet_Light[num]).enabled = false;
+			this.Bet_Light[num].enabled = false;
 			num++;
 		}
-		((UnityEngine.Behaviour)this.Bet_Light[0]).enabled = true;
-		((UnityEngine.Behaviour)this.Bet_Light[5]).enabled = true;
+		this.Bet_Light[0].enabled = true;
+		this.Bet_Light[5].enabled = true;
 	}
 	public virtual void PlaySound_Eft(int mode)
 	{
@@ -90,9 +89,8 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		int num = default(int);
-		string text = this.OpenFlow_PB;
-		switch (text)
+		int num;
+		switch (this.OpenFlow_PB)
 		{
 		case "PB_Init":
 			this.Open_ini();
@@ -116,21 +114,15 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 				}
 				this.Light24_sw[this.Start_a] = 1f;
 				this.Light24_sw[this.Start_b] = 1f;
-				((UnityEngine.Behaviour)this.Roll_Light[this.Start_a]).enabled = true;
-				float a = 1f;
-				UnityEngine.Color color = ((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color;
-				float a2;
-				color.a = a2 = a;
-				UnityEngine.Color color2;
-				((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color = color2 = color;
+				this.Roll_Light[this.Start_a].enabled = true;
+				UnityEngine.Color colorA = this.Roll_Light[this.Start_a].color;
+				colorA.a = 1f;
+				this.Roll_Light[this.Start_a].color = colorA;
 				this.Roll_Light[this.Start_a].sprite = this.Light_Tx[0];
-				((UnityEngine.Behaviour)this.Roll_Light[this.Start_b]).enabled = true;
-				float a3 = 1f;
-				UnityEngine.Color color3 = ((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_b]).color;
-				float a4;
-				color3.a = a4 = a3;
-				UnityEngine.Color color4;
-				((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_b]).color = color4 = color3;
+				this.Roll_Light[this.Start_b].enabled = true;
+				UnityEngine.Color colorB = this.Roll_Light[this.Start_b].color;
+				colorB.a = 1f;
+				this.Roll_Light[this.Start_b].color = colorB;
 				this.Roll_Light[this.Start_b].sprite = this.Light_Tx[0];
 				this.DelayTime_Zero();
 			}
@@ -138,7 +130,7 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 			break;
 		}
 		case "PB_RunLight_1":
-			if (this.DelayTime_Chk(0.001f + (float)this.Run1 * 0.001f) && this.Run1 > 0)
+			if (this.DelayTime_Chk(0.001f + this.Run1 * 0.001f) && this.Run1 > 0)
 			{
 				this.Start_a++;
 				if (this.Start_a > 23)
@@ -146,13 +138,10 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 					this.Start_a = 0;
 				}
 				this.Light24_sw[this.Start_a] = 1f;
-				((UnityEngine.Behaviour)this.Roll_Light[this.Start_a]).enabled = true;
-				float a5 = 1f;
-				UnityEngine.Color color5 = ((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color;
-				float a6;
-				color5.a = a6 = a5;
-				UnityEngine.Color color6;
-				((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color = color6 = color5;
+				this.Roll_Light[this.Start_a].enabled = true;
+				UnityEngine.Color color = this.Roll_Light[this.Start_a].color;
+				color.a = 1f;
+				this.Roll_Light[this.Start_a].color = color;
 				this.Roll_Light[this.Start_a].sprite = this.Light_Tx[this.Light_mode];
 				this.DelayTime_Zero();
 				this.Run1 -= 10;
@@ -178,7 +167,7 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 			this.ShowRunRateLight();
 			break;
 		case "PB_RunLight_1_1":
-			if (this.DelayTime_Chk(0.001f + (float)this.Run1 * 0.0001f) && this.Run1 > 0)
+			if (this.DelayTime_Chk(0.001f + this.Run1 * 0.0001f) && this.Run1 > 0)
 			{
 				this.Start_a++;
 				if (this.Start_a > 23)
@@ -186,13 +175,10 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 					this.Start_a = 0;
 				}
 				this.Light24_sw[this.Start_a] = 0.3f;
-				((UnityEngine.Behaviour)this.Roll_Light[this.Start_a]).enabled = true;
-				float a7 = 1f;
-				UnityEngine.Color color7 = ((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color;
-				float a8;
-				color7.a = a8 = a7;
-				UnityEngine.Color color8;
-				((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color = color8 = color7;
+				this.Roll_Light[this.Start_a].enabled = true;
+				UnityEngine.Color color = this.Roll_Light[this.Start_a].color;
+				color.a = 1f;
+				this.Roll_Light[this.Start_a].color = color;
 				this.Roll_Light[this.Start_a].sprite = this.Light_Tx[this.Light_mode];
 				this.DelayTime_Zero();
 				this.Run1--;
@@ -237,7 +223,7 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 			}
 			break;
 		case "PB_RunLight_2":
-			if (this.DelayTime_Chk(0.001f + (float)this.Run1 * 0.0001f) && this.Run1 > 0)
+			if (this.DelayTime_Chk(0.001f + this.Run1 * 0.0001f) && this.Run1 > 0)
 			{
 				this.Start_a++;
 				if (this.Start_a > 23)
@@ -245,13 +231,10 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 					this.Start_a = 0;
 				}
 				this.Light24_sw[this.Start_a] = 0.3f;
-				((UnityEngine.Behaviour)this.Roll_Light[this.Start_a]).enabled = true;
-				float a9 = 1f;
-				UnityEngine.Color color9 = ((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color;
-				float a10;
-				color9.a = a10 = a9;
-				UnityEngine.Color color10;
-				((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color = color10 = color9;
+				this.Roll_Light[this.Start_a].enabled = true;
+				UnityEngine.Color color = this.Roll_Light[this.Start_a].color;
+				color.a = 1f;
+				this.Roll_Light[this.Start_a].color = color;
 				this.Roll_Light[this.Start_a].sprite = this.Light_Tx[this.Light_mode];
 				this.DelayTime_Zero();
 				this.Run1--;
@@ -264,13 +247,10 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 			{
 				this.Run1 = 3 + UnityEngine.Random.Range(0, 4);
 				this.Light24_sw[this.Start_a] = 1f;
-				((UnityEngine.Behaviour)this.Roll_Light[this.Start_a]).enabled = true;
-				float a11 = 1f;
-				UnityEngine.Color color11 = ((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color;
-				float a12;
-				color11.a = a12 = a11;
-				UnityEngine.Color color12;
-				((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color = color12 = color11;
+				this.Roll_Light[this.Start_a].enabled = true;
+				UnityEngine.Color color = this.Roll_Light[this.Start_a].color;
+				color.a = 1f;
+				this.Roll_Light[this.Start_a].color = color;
 				this.Roll_Light[this.Start_a].sprite = this.Light_Tx[this.Light_mode];
 				this.DelayTime_Zero();
 				this.SetFlow_PB("PB_RunLight_3");
@@ -279,35 +259,29 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 			break;
 		case "PB_RunLight_3":
 			this.ShowRunRateLight();
-			if (this.DelayTime_Chk(1.2f - (float)this.Run2 * 0.15f) && this.Run2 > 0)
+			if (this.DelayTime_Chk(1.2f - this.Run2 * 0.15f) && this.Run2 > 0)
 			{
 				this.Light24_sw[this.Start_a] = 0f;
-				((UnityEngine.Behaviour)this.Roll_Light[this.Start_a]).enabled = false;
+				this.Roll_Light[this.Start_a].enabled = false;
 				this.Start_a++;
 				if (this.Start_a > 23)
 				{
 					this.Start_a = 0;
 				}
 				this.Light24_sw[this.Start_a] = 0f;
-				((UnityEngine.Behaviour)this.Roll_Light[this.Start_a]).enabled = true;
-				float a13 = 1f;
-				UnityEngine.Color color13 = ((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color;
-				float a14;
-				color13.a = a14 = a13;
-				UnityEngine.Color color14;
-				((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color = color14 = color13;
+				this.Roll_Light[this.Start_a].enabled = true;
+				UnityEngine.Color color = this.Roll_Light[this.Start_a].color;
+				color.a = 1f;
+				this.Roll_Light[this.Start_a].color = color;
 				this.Roll_Light[this.Start_a].sprite = this.Light_Tx[this.Light_mode];
 				this.DelayTime_Zero();
 				this.Run2--;
 				if (this.Run2 == 0)
 				{
-					((UnityEngine.Behaviour)this.Roll_Light[this.Start_a]).enabled = true;
-					float a15 = 1f;
-					UnityEngine.Color color15 = ((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color;
-					float a16;
-					color15.a = a16 = a15;
-					UnityEngine.Color color16;
-					((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color = color16 = color15;
+					this.Roll_Light[this.Start_a].enabled = true;
+					UnityEngine.Color stopColor = this.Roll_Light[this.Start_a].color;
+					stopColor.a = 1f;
+					this.Roll_Light[this.Start_a].color = stopColor;
 					this.Roll_Light[this.Start_a].sprite = this.Light_Tx[this.Light_mode];
 					this.DelayTime_Zero();
 					this.Sound_Eft.clip = (UnityEngine.AudioClip)UnityEngine.Resources.Load("Audio/Put08", typeof(UnityEngine.AudioClip));
@@ -325,7 +299,7 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 			break;
 		case "PB_Train_3":
 			this.ShowRunRateLight();
-			if (this.DelayTime_Chk(1.2f - (float)this.Run2 * 0.15f) && this.Run2 > 0)
+			if (this.DelayTime_Chk(1.2f - this.Run2 * 0.15f) && this.Run2 > 0)
 			{
 				this.Start_a++;
 				if (this.Start_a > 23)
@@ -333,25 +307,19 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 					this.Start_a = 0;
 				}
 				this.Light24_sw[this.Start_a] = 1f;
-				((UnityEngine.Behaviour)this.Roll_Light[this.Start_a]).enabled = true;
-				float a17 = 1f;
-				UnityEngine.Color color17 = ((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color;
-				float a18;
-				color17.a = a18 = a17;
-				UnityEngine.Color color18;
-				((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color = color18 = color17;
+				this.Roll_Light[this.Start_a].enabled = true;
+				UnityEngine.Color color = this.Roll_Light[this.Start_a].color;
+				color.a = 1f;
+				this.Roll_Light[this.Start_a].color = color;
 				this.Roll_Light[this.Start_a].sprite = this.Light_Tx[this.Light_mode];
 				this.DelayTime_Zero();
 				this.Run2--;
 				if (this.Run2 == 0)
 				{
-					((UnityEngine.Behaviour)this.Roll_Light[this.Start_a]).enabled = true;
-					float a19 = 1f;
-					UnityEngine.Color color19 = ((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color;
-					float a20;
-					color19.a = a20 = a19;
-					UnityEngine.Color color20;
-					((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color = color20 = color19;
+					this.Roll_Light[this.Start_a].enabled = true;
+					UnityEngine.Color stopColor = this.Roll_Light[this.Start_a].color;
+					stopColor.a = 1f;
+					this.Roll_Light[this.Start_a].color = stopColor;
 					this.Roll_Light[this.Start_a].sprite = this.Light_Tx[this.Light_mode];
 					this.DelayTime_Zero();
 					this.Sound_Eft.clip = (UnityEngine.AudioClip)UnityEngine.Resources.Load("Audio/Put08", typeof(UnityEngine.AudioClip));
@@ -369,7 +337,7 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 			this.CheckTrainLightTimer(5);
 			break;
 		case "PB_Train_2":
-			if (this.DelayTime_Chk(0.03f + (float)this.Run1 * 0.0001f) && this.Run1 > 0)
+			if (this.DelayTime_Chk(0.03f + this.Run1 * 0.0001f) && this.Run1 > 0)
 			{
 				this.Start_a++;
 				if (this.Start_a > 23)
@@ -377,13 +345,10 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 					this.Start_a = 0;
 				}
 				this.Light24_sw[this.Start_a] = 1f;
-				((UnityEngine.Behaviour)this.Roll_Light[this.Start_a]).enabled = true;
-				float a21 = 1f;
-				UnityEngine.Color color21 = ((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color;
-				float a22;
-				color21.a = a22 = a21;
-				UnityEngine.Color color22;
-				((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color = color22 = color21;
+				this.Roll_Light[this.Start_a].enabled = true;
+				UnityEngine.Color color = this.Roll_Light[this.Start_a].color;
+				color.a = 1f;
+				this.Roll_Light[this.Start_a].color = color;
 				this.Roll_Light[this.Start_a].sprite = this.Light_Tx[this.Light_mode];
 				this.DelayTime_Zero();
 				this.Run1--;
@@ -394,13 +359,10 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 			if (this.Run1 == 0)
 			{
 				this.Light24_sw[this.Start_a] = 1f;
-				((UnityEngine.Behaviour)this.Roll_Light[this.Start_a]).enabled = true;
-				float a23 = 1f;
-				UnityEngine.Color color23 = ((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color;
-				float a24;
-				color23.a = a24 = a23;
-				UnityEngine.Color color24;
-				((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color = color24 = color23;
+				this.Roll_Light[this.Start_a].enabled = true;
+				UnityEngine.Color color = this.Roll_Light[this.Start_a].color;
+				color.a = 1f;
+				this.Roll_Light[this.Start_a].color = color;
 				this.Roll_Light[this.Start_a].sprite = this.Light_Tx[this.Light_mode];
 				this.DelayTime_Zero();
 				this.SetFlow_PB("PB_Train_3");
@@ -426,44 +388,32 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 					{
 						num += 24;
 					}
-					if (((UnityEngine.UI.Graphic)this.Roll_Light[num]).color.a == 1f)
+					if (this.Roll_Light[num].color.a == 1f)
 					{
-						float a25 = 0f;
-						UnityEngine.Color color25 = ((UnityEngine.UI.Graphic)this.Roll_Light[num]).color;
-						float a26;
-						color25.a = a26 = a25;
-						UnityEngine.Color color26;
-						((UnityEngine.UI.Graphic)this.Roll_Light[num]).color = color26 = color25;
+						UnityEngine.Color color = this.Roll_Light[num].color;
+						color.a = 0f;
+						this.Roll_Light[num].color = color;
 					}
 					else
 					{
-						float a27 = 1f;
-						UnityEngine.Color color27 = ((UnityEngine.UI.Graphic)this.Roll_Light[num]).color;
-						float a28;
-						color27.a = a28 = a27;
-						UnityEngine.Color color28;
-						((UnityEngine.UI.Graphic)this.Roll_Light[num]).color = color28 = color27;
+						UnityEngine.Color color = this.Roll_Light[num].color;
+						color.a = 1f;
+						this.Roll_Light[num].color = color;
 					}
 					num2++;
 				}
 			}
-			else if (((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color.a == 1f)
+			else if (this.Roll_Light[this.Start_a].color.a == 1f)
 			{
-				float a29 = 0f;
-				UnityEngine.Color color29 = ((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color;
-				float a30;
-				color29.a = a30 = a29;
-				UnityEngine.Color color30;
-				((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color = color30 = color29;
+				UnityEngine.Color color = this.Roll_Light[this.Start_a].color;
+				color.a = 0f;
+				this.Roll_Light[this.Start_a].color = color;
 			}
 			else
 			{
-				float a31 = 1f;
-				UnityEngine.Color color31 = ((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color;
-				float a32;
-				color31.a = a32 = a31;
-				UnityEngine.Color color32;
-				((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color = color32 = color31;
+				UnityEngine.Color color = this.Roll_Light[this.Start_a].color;
+				color.a = 1f;
+				this.Roll_Light[this.Start_a].color = color;
 				this.Roll_Light[this.Start_a].sprite = this.Light_Tx[this.Light_mode];
 			}
 			break;
@@ -471,13 +421,10 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 		case "PB_GoEnd":
 			this.Sound_Eft.Stop();
 			this.CloseAll(false);
-			((UnityEngine.Behaviour)this.Roll_Light[this.Start_a]).enabled = true;
-			float a33 = 1f;
-			UnityEngine.Color color33 = ((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color;
-			float a34;
-			color33.a = a34 = a33;
-			UnityEngine.Color color34;
-			((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color = color34 = color33;
+			this.Roll_Light[this.Start_a].enabled = true;
+			UnityEngine.Color endColor = this.Roll_Light[this.Start_a].color;
+			endColor.a = 1f;
+			this.Roll_Light[this.Start_a].color = endColor;
 			this.Roll_Light[this.Start_a].sprite = this.Light_Tx[this.Light_mode];
 			this.OpenFlow_PB = "PB_End";
 			break;
@@ -496,26 +443,21 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 	}
 	public virtual bool Open_GoEnd()
 	{
-		int t;
 		if (this.OpenFlow_PB == "PB_End")
 		{
-			t = 0;
+			return false;
 		}
 		else
 		{
 			this.Sound_Music.Stop();
 			this.CloseAll(false);
-			((UnityEngine.Behaviour)this.Roll_Light[this.Start_a]).enabled = true;
-			float a = 1f;
-			UnityEngine.Color color = ((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color;
-			float a2;
-			color.a = a2 = a;
-			UnityEngine.Color color2;
-			((UnityEngine.UI.Graphic)this.Roll_Light[this.Start_a]).color = color2 = color;
+			this.Roll_Light[this.Start_a].enabled = true;
+			UnityEngine.Color color = this.Roll_Light[this.Start_a].color;
+			color.a = 1f;
+			this.Roll_Light[this.Start_a].color = color;
 			this.OpenFlow_PB = "PB_End";
-			t = 1;
+			return true;
 		}
-		return t != 0;
 	}
 	public virtual void SetFlow_PB(string ToDo)
 	{
@@ -531,12 +473,11 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 	}
 	public virtual void CloseAll(bool sw)
 	{
-		int num = default(int);
-		num = 0;
+		int num = 0;
 		while (num < 24)
 		{
 			this.Light24_sw[num] = 0f;
-			((UnityEngine.Behaviour)this.Roll_Light[num]).enabled = false;
+			this.Roll_Light[num].enabled = false;
 			num++;
 		}
 	}
@@ -551,42 +492,35 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 		{
 			this.c_cnt++;
 			this.Light24_sw[num] = 0f;
-			((UnityEngine.Behaviour)this.Roll_Light[num]).enabled = false;
+			this.Roll_Light[num].enabled = false;
 		}
 	}
 	public virtual void CheckLightTimer(int speed)
 	{
-		int num = default(int);
-		num = 0;
+		int num = 0;
 		while (num < 24)
 		{
 			if (this.Light24_sw[num] > 0f)
 			{
-				this.Light24_sw[num] = this.Light24_sw[num] - UnityEngine.Time.deltaTime * (float)speed;
+				this.Light24_sw[num] = this.Light24_sw[num] - UnityEngine.Time.deltaTime * speed;
 				if (!(this.Light24_sw[num] > 0f))
 				{
 					this.Light24_sw[num] = 0f;
-					((UnityEngine.Behaviour)this.Roll_Light[num]).enabled = false;
+					this.Roll_Light[num].enabled = false;
 				}
 				else
 				{
 					if (this.Light24_sw[num] < 0.5f && this.Light24_sw[num] > 0.3f)
 					{
-						float a = 0.8f;
-						UnityEngine.Color color = ((UnityEngine.UI.Graphic)this.Roll_Light[num]).color;
-						float a2;
-						color.a = a2 = a;
-						UnityEngine.Color color2;
-						((UnityEngine.UI.Graphic)this.Roll_Light[num]).color = color2 = color;
+						UnityEngine.Color color = this.Roll_Light[num].color;
+						color.a = 0.8f;
+						this.Roll_Light[num].color = color;
 					}
 					if (this.Light24_sw[num] < 0.3f)
 					{
-						float a3 = 0.6f;
-						UnityEngine.Color color3 = ((UnityEngine.UI.Graphic)this.Roll_Light[num]).color;
-						float a4;
-						color3.a = a4 = a3;
-						UnityEngine.Color color4;
-						((UnityEngine.UI.Graphic)this.Roll_Light[num]).color = color4 = color3;
+						UnityEngine.Color color = this.Roll_Light[num].color;
+						color.a = 0.6f;
+						this.Roll_Light[num].color = color;
 					}
 				}
 			}
@@ -595,7 +529,7 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 	}
 	public virtual void ShowRunRateLight()
 	{
-		int num = default(int);
+		int num;
 		if (this.Start_Cnt < 10f)
 		{
 			this.Start_Cnt += 100f * UnityEngine.Time.deltaTime;
@@ -616,24 +550,23 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 			num = 0;
 			while (num < 6)
 			{
-				((UnityEngine.Behaviour)this.Bet_Light[num]).enabled = false;
+				this.Bet_Light[num].enabled = false;
 				num++;
 			}
-			((UnityEngine.Behaviour)this.Bet_Light[this.Start_c]).enabled = true;
-			((UnityEngine.Behaviour)this.Bet_Light[this.Start_d]).enabled = true;
+			this.Bet_Light[this.Start_c].enabled = true;
+			this.Bet_Light[this.Start_d].enabled = true;
 		}
 	}
 	public virtual void ShowRunRateLight_OK()
 	{
-		int num = default(int);
-		num = 0;
+		int num = 0;
 		while (num < 6)
 		{
-			((UnityEngine.Behaviour)this.Bet_Light[num]).enabled = false;
+			this.Bet_Light[num].enabled = false;
 			num++;
 		}
-		((UnityEngine.Behaviour)this.Bet_Light[MaLiData.R_Rate1]).enabled = true;
-		((UnityEngine.Behaviour)this.Bet_Light[MaLiData.R_Rate2 + 3]).enabled = true;
+		this.Bet_Light[MaLiData.R_Rate1].enabled = true;
+		this.Bet_Light[MaLiData.R_Rate2 + 3].enabled = true;
 	}
 	public virtual bool DelayTime_Chk(float _time)
 	{
