@@ -1,5 +1,5 @@
 // Stand-in for Unity's runtime services that the scripts call: Application, Resources, PlayerPrefs,
-// Time, Random, Debug, Input, Camera, Physics, Screen, Mathf and AudioListener.
+// Time, Random, Debug, Input, Camera, Physics, Screen and AudioListener.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -112,11 +112,6 @@ namespace UnityEngine
         public static void SetResolution(int width, int height, bool fullscreen)
         {
         }
-    }
-
-    public static class Mathf
-    {
-        public static float Floor(float f) => (float)Math.Floor(f);
     }
 
     public static class AudioListener

@@ -430,8 +430,6 @@ public class Play_S31Roll : MonoBehaviour {
 
     public bool DelayTime_Chk(float _time)
     {
-        int tempsenconds;
-        tempsenconds = (int)Mathf.Floor(NowTimer + _time - Time.time) + 1;
         if (Time.time > NowTimer + _time)
             return true;
         return false;

@@ -335,9 +335,8 @@ public class S31_Class : MonoBehaviour {
         }
         for (a = 0; a < 8000; a++)
         {
-            int[] d = new int[3];
             b = Random.Range(0, 8000);
-            d = (int[])RT[b]; RT[b] = RT[a]; RT[a] = d;
+            int[] d = (int[])RT[b]; RT[b] = RT[a]; RT[a] = d;
         }
     }
 }

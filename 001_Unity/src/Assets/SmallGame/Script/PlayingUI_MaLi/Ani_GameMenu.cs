@@ -75,8 +75,7 @@ public class Ani_GameMenu : UnityEngine.MonoBehaviour
 	}
 	public virtual void Start()
 	{
-		bool flag = true;
-		if (UnityEngine.PlayerPrefs.HasKey("MyMaLiMa_Credit") == flag)
+		if (UnityEngine.PlayerPrefs.HasKey("MyMaLiMa_Credit"))
 		{
 			MaLiData.MyMaLiMa.Credit = UnityEngine.PlayerPrefs.GetInt("MyMaLiMa_Credit");
 			UnityEngine.Debug.Log("GameNowCoins_R:" + MaLiData.MyMaLiMa.Credit);

@@ -70,8 +70,6 @@ public class PlayMaLiGame: MonoBehaviour
 
 	public virtual void Awake(){
 
-		Boolean _key;
-
 		MaLiData.MaLiMbr.SCoin = 0;
 		MaLiData.MaLiMbr.BuyCoin = 999;
 		MaLiData.MyMaLiMa.CM_No = 88;
@@ -87,8 +85,7 @@ public class PlayMaLiGame: MonoBehaviour
 
 		MaLiData.Get_MaLiSolo_SData();
 
-		_key = PlayerPrefs.HasKey("MyMaLiMa_Credit");
-		if(_key == true){
+		if(PlayerPrefs.HasKey("MyMaLiMa_Credit")){
 
 			MaLiData.MyMaLiMa.Credit = PlayerPrefs.GetInt("MyMaLiMa_Credit");
 
@@ -121,8 +118,7 @@ public class PlayMaLiGame: MonoBehaviour
 
 
 		MaLiData.TrainLight_Cnt	= UnityEngine.Random.Range(2, 10);
-		_key = PlayerPrefs.HasKey("TrainLight_Cnt");
-		if(_key == true){
+		if(PlayerPrefs.HasKey("TrainLight_Cnt")){
 			MaLiData.TrainLight_Cnt = PlayerPrefs.GetInt("TrainLight_Cnt");
 			Debug.Log("MaLiData.TrainLight_Cnt:" + MaLiData.TrainLight_Cnt);
 		}else{
@@ -131,8 +127,7 @@ public class PlayMaLiGame: MonoBehaviour
 		}
 
 		Ads_cnt = Ads_NeedCnt;
-		_key = PlayerPrefs.HasKey("Ads_cnt");
-		if(_key == true){
+		if(PlayerPrefs.HasKey("Ads_cnt")){
 			Ads_cnt = PlayerPrefs.GetInt("Ads_cnt");
 			Debug.Log("Ads_cnt:" + Ads_cnt);
 		}else{
@@ -680,15 +675,6 @@ public class PlayMaLiGame: MonoBehaviour
 
 				Js_AniOpen.Start_RunLight(0);
 				SetPlayFlow_A("PA_RunLight");
-
-
-				Int32 _cnt = 0;
-
-				Int32 i;
-				for(i=0;i<8;i++){
-					if(MyBet[i] > 0)
-						_cnt++;
-				}
 
 
 				MaLiData.GetSoloGameResult(TotalBet, false);
