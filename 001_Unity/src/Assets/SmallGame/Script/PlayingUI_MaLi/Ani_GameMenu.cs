@@ -136,7 +136,4 @@ public class Ani_GameMenu : UnityEngine.MonoBehaviour
 			}
 		}
 	}
-	public virtual void Main()
-	{
-	}
 }

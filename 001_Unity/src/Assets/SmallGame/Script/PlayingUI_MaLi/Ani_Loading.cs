@@ -43,7 +43,4 @@ public class Ani_Loading : UnityEngine.MonoBehaviour
 	{
 		this.NowTimer = UnityEngine.Time.time;
 	}
-	public virtual void Main()
-	{
-	}
 }

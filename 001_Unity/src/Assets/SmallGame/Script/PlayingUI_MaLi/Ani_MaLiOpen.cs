@@ -576,7 +576,4 @@ public class Ani_MaLiOpen : UnityEngine.MonoBehaviour
 	{
 		this.NowTimer = UnityEngine.Time.time;
 	}
-	public virtual void Main()
-	{
-	}
 }
