@@ -294,7 +294,7 @@ public class Ani_MessageTip : MonoBehaviour
     }
     public virtual void Update()
     {
-        RaycastHit raycastHit = new RaycastHit();
+        RaycastHit raycastHit;
         if (GameData.NeedColseTipBox)
         {
             CloseBox();

@@ -765,13 +765,7 @@ public class MaLiData : MonoBehaviour
                     break;
             }
             MaLiData.R_WinScore += score;
-            UnityEngine.Debug.Log(string.Concat(new object[]
-        {
-            "R_WinScore_",
-            i,
-            ":",
-            MaLiData.R_WinScore
-        }));
+            UnityEngine.Debug.Log("R_WinScore_" + i + ":" + MaLiData.R_WinScore);
         }
         return MaLiData.R_OnceMore;
     }
