@@ -91,7 +91,7 @@ public static class Layouts
         play.Tip = Tip(root);
         play.Cs_MsgTip = play.Tip.GetComponent<Ani_MessageTip>();
         play.WaitUI = Wait(root);
-        reels.Textures = S31_Data.All_Symble.Select(Art).ToArray();
+        reels.Textures = S31_Data.All_Symbol.Select(Art).ToArray();
         for (int r = 1; r <= 3; r++)
         {
             GameObject reel = Img("PlayRoll0" + r, root).gameObject;

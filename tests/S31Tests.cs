@@ -14,7 +14,7 @@ public class S31Tests : GameTest
             {
                 int pic = reels.Roll_PicNameA[r, (reels.Roll_Result[r] + 3 - row) % 20];
                 Assert.Equal(pic, reels.Roll_Pic[r, row]);
-                Assert.Equal(S31_Data.All_Symble[pic], Find("PlayRoll0" + (r + 1) + "/Roll_" + row).GetComponent<Image>().sprite.name);
+                Assert.Equal(S31_Data.All_Symbol[pic], Find("PlayRoll0" + (r + 1) + "/Roll_" + row).GetComponent<Image>().sprite.name);
             }
         }
     }

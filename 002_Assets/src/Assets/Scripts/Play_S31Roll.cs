@@ -456,20 +456,20 @@ public class S31_Data
     public static int GameNowLine = 3;
     public static int GameWinSCore = 0;
 
-    public static string[] R1_Symble = new string[20] { 
+    public static string[] R1_Symbol = new string[20] { 
         "櫻桃","櫻桃","櫻桃","櫻桃","櫻桃","柳丁","柳丁","柳丁","柳丁","銅鐘",
         "銅鐘","銅鐘","西瓜", "西瓜","西瓜","葡萄","葡萄","葡萄","BAR","星星"
     };
-    public static string[] R2_Symble = new string[20] { 
+    public static string[] R2_Symbol = new string[20] { 
         "櫻桃","櫻桃","柳丁","柳丁","柳丁","柳丁","銅鐘","銅鐘","銅鐘","銅鐘",
         "西瓜","西瓜","西瓜","葡萄", "葡萄","葡萄","葡萄","葡萄","BAR","星星"
     };
-    public static string[] R3_Symble = new string[20] { 
+    public static string[] R3_Symbol = new string[20] { 
         "櫻桃","櫻桃","櫻桃","柳丁","柳丁","柳丁","柳丁","銅鐘","銅鐘","銅鐘",
         "銅鐘", "西瓜","葡萄","葡萄","葡萄","葡萄","葡萄","葡萄","BAR","星星"
     };
 
-    public static string[] All_Symble = new string[7] {
+    public static string[] All_Symbol = new string[7] {
         "櫻桃","柳丁","銅鐘","西瓜","BAR","星星","葡萄"
     };
 

@@ -38,7 +38,7 @@ public class S31_Class : MonoBehaviour {
         PlaySound = gameObject.AddComponent<AudioSource>();
         PlaySound.rolloffMode = AudioRolloffMode.Linear;
         Get_RayTable();
-        RandomRollSymble(); 
+        RandomRollSymbol(); 
 
         //食線 開始 ========
         for (int roll_inx = 0; roll_inx < 3; roll_inx++)
@@ -283,22 +283,22 @@ public class S31_Class : MonoBehaviour {
     public int Get_RollPicNum( string _PicName )
     {
         int a;
-        for ( a = 0; a < S31_Data.All_Symble.Length; a++ )
+        for ( a = 0; a < S31_Data.All_Symbol.Length; a++ )
         {
-            if (S31_Data.All_Symble[a] == _PicName ) { break; }
+            if (S31_Data.All_Symbol[a] == _PicName ) { break; }
         }
         return a;
     }
 
-    public void RandomRollSymble()
+    public void RandomRollSymbol()
     {
         int a = 0;
 
         for (a = 0; a < 20; a++ )
         {
-            R1[a] = S31_Data.R1_Symble[a];
-            R2[a] = S31_Data.R2_Symble[a];
-            R3[a] = S31_Data.R3_Symble[a];
+            R1[a] = S31_Data.R1_Symbol[a];
+            R2[a] = S31_Data.R2_Symbol[a];
+            R3[a] = S31_Data.R3_Symbol[a];
         }
         //重新組合加強亂數
         for (a = 0; a < 20; a++)

@@ -30,7 +30,7 @@ public class Ani_Loading : UnityEngine.MonoBehaviour
 			{
 				AdmobInfo.IsAdInterstitial = "Show";
 			}
-			GameData.GameMemu = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("Prefabs/GameMenu"));
+			GameData.GameMenu = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("Prefabs/GameMenu"));
 			GameData.IsHaveSet = true;
 			UnityEngine.Object.Destroy(this.gameObject);
 		}

@@ -295,7 +295,7 @@ public class Ani_MessageTip : MonoBehaviour
     public virtual void Update()
     {
         RaycastHit raycastHit;
-        if (GameData.NeedColseTipBox)
+        if (GameData.NeedCloseTipBox)
         {
             CloseBox();
         }

@@ -6,13 +6,13 @@ using UnityScript.Lang;
 public class GameData : MonoBehaviour
 {
     [NonSerialized]
-    public static GameObject GameMemu;
+    public static GameObject GameMenu;
 
     [NonSerialized]
     public static int LanguageMode;
 
     [NonSerialized]
-    public static bool NeedColseTipBox;
+    public static bool NeedCloseTipBox;
 
     [NonSerialized]
     public static bool IsSoundOff;

@@ -84,7 +84,7 @@ public class MaLiData : MonoBehaviour
     public static int HitMaNum;
 
     [NonSerialized]
-    public static bool NeedColseTipBox;
+    public static bool NeedCloseTipBox;
 
     [NonSerialized]
     public static int NowIsMessageTip;
