@@ -48,6 +48,10 @@ public class MaLiTests : GameTest
         OpenMaLi();
         Press("BTN_BetAll");
         MaLiData.MyMaLiMa.Credit = 700;
+        Engine.AdsReady = false;
+        Press("BTN_Start");
+        Assert.Null(Find("TM_Text"));
+        Engine.AdsReady = true;
         Press("BTN_Start");
         Assert.Equal(700, MaLiData.MyMaLiMa.Credit);
         Assert.Equal("PA_Play", MaLiFlow);
@@ -105,6 +109,7 @@ public class MaLiTests : GameTest
         Until(() => MaLiFlow == "AutoPlayDelay");
         MaLiData.MyMaLiMa.Credit = 100;
         Until(() => !game.IsAutoPlay, 200);
+        Assert.Contains("BTN_AutoPlay[Auto] ", Host.Show());
         Assert.Equal(100, MaLiData.MyMaLiMa.Credit);
         Assert.Contains("Look Ad Video", Text("TM_Text"));
     }
@@ -126,6 +131,20 @@ public class MaLiTests : GameTest
         Press("BTN_BetAll");
         Press("BTN_Start");
         Assert.Equal("PA_RunLight", MaLiFlow);
+    }
+
+    [Fact]
+    public void AdCountWithNoVideoReadyShowsTheInterstitial()
+    {
+        OpenMenu();
+        PlayerPrefs.SetInt("Ads_cnt", 1);
+        Press("BTN_PlayMaLi");
+        Frames(1);
+        Engine.AdsReady = false;
+        AdmobInfo.IsAdInterstitial = "Yes";
+        Click("AllMessage_OK");
+        Until(() => MaLiFlow == "PA_Play", 200);
+        Assert.Equal("Show", AdmobInfo.IsAdInterstitial);
     }
 
     [Fact]

@@ -147,6 +147,7 @@ public class RuleTests : GameTest
         Press("BTN_BetAll");
         MaLiData.R_OnceMore = onceMore;
         game.CheckIsOnceMore();
+        Press("BTN_BetAll");
         for (int i = 0; i < 8; i++)
         {
             bool cleared = i >= firstCleared && i < firstCleared + 4;

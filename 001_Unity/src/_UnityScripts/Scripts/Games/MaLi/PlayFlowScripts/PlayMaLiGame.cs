@@ -231,7 +231,7 @@ public class PlayMaLiGame: MonoBehaviour
 				if(MyTools.MyUnityADS.IsReadyShow() && Ads_mode == 0){	// 如果這次聯運廣告OK
 					MyTools.MyUnityADS.ShowAd();							// 就出現不換位
 					Ads_mode = 1;
-				}else if(AdmobInfo.IsAdInterstitial == "Yes" && Ads_mode == 1){	// else 如果這次餐椅廣告OK
+				}else if(AdmobInfo.IsAdInterstitial == "Yes"){	// else 如果這次餐椅廣告OK
 					AdmobInfo.IsAdInterstitial = "Show";						// 就出現換位
 					Ads_mode = 0;
 				}
@@ -255,7 +255,7 @@ public class PlayMaLiGame: MonoBehaviour
 
 			if(IsAutoPlay == true){
 				if(GoPlay() == false)
-					IsAutoPlay = false;
+					BTN_AutoPlay();
 			}
 			break;
 
@@ -439,10 +439,9 @@ public class PlayMaLiGame: MonoBehaviour
 
 	public virtual void Get_FreeChip_Tip() {
 
-		Tip.SetActive(true);
-		Js_Tip = (Ani_MessageTip)Tip.GetComponent("Ani_MessageTip");
-
 		if(GsMain.MyUnityADS.IsReady() || AdmobInfo.IsVideoLoaded == "Yes"){
+			Tip.SetActive(true);
+			Js_Tip = (Ani_MessageTip)Tip.GetComponent("Ani_MessageTip");
 			if(GameData.LanguageMode == 0){
 				Js_Tip.SetText("看影片領獎勵金\n\n+ 3000", "No", "OK", String.Empty, "AdsPoint"); 
 			}else{
@@ -930,6 +929,9 @@ public class PlayMaLiGame: MonoBehaviour
 
 
 	public virtual void BTN_BetAll() {
+
+		if(PlayFlow_A != "PA_Play" || MaLiData.R_OnceMore >0 || IsAutoPlay == true)
+			return;
 
 		Js_AniOpen.Open_GoEnd();
 
