@@ -117,13 +117,13 @@ public class RuleTests : GameTest
     }
 
     [Theory]
-    [InlineData(new[] { 0, 3, 4 }, 2)]     // a cherry on the first reel
-    [InlineData(new[] { 0, 0, 4 }, 5)]     // two cherries
-    [InlineData(new[] { 0, 0, 0 }, 10)]    // three cherries
-    [InlineData(new[] { 1, 1, 1 }, 15)]    // three of a kind by WinRate
-    [InlineData(new[] { 5, 5, 5 }, 500)]
-    [InlineData(new[] { 1, 1, 2 }, 0)]     // a broken line
-    public void S31LineScores(int[] middle, int rate)
+    [InlineData(new[] { 0, 3, 4 }, 0, 2)]     // a cherry on the first reel
+    [InlineData(new[] { 0, 0, 4 }, 1, 5)]     // two cherries
+    [InlineData(new[] { 0, 0, 0 }, 2, 10)]    // three cherries
+    [InlineData(new[] { 1, 1, 1 }, 3, 15)]    // three of a kind by WinRate
+    [InlineData(new[] { 5, 5, 5 }, 7, 500)]
+    [InlineData(new[] { 1, 1, 2 }, 999, 0)]   // a broken line
+    public void S31LineScores(int[] middle, int type, int rate)
     {
         Engine.LoadLevel("S31_Play_UI");
         Frames(1);
@@ -134,6 +134,7 @@ public class RuleTests : GameTest
             for (int row = 1; row <= 3; row++) reels.Roll_Pic[r, row] = rows[row - 1][r];
         }
         reels.CheckLineType();
+        Assert.Equal(type, reels.IsLineType[0]);
         Assert.Equal(new[] { rate, 0, 0 }, reels.IsLineRate);
         Assert.Equal(rate * 100, S31_Data.GameWinSCore);
     }

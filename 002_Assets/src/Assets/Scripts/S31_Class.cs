@@ -239,7 +239,7 @@ public class S31_Class : MonoBehaviour {
             if (CompPic == 0 && d == 3)
             {
                 IsLine[a] = d;
-                IsLineType[a] = 1;
+                IsLineType[a] = 2;
                 IsLineRate[a] = S31_Data.WinRate[2];
                 Debug.Log("Line" + a + " type=" + IsLineType[a] + " Rate:" + IsLineRate[a]);
             }
